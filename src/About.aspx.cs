@@ -1,0 +1,12 @@
+using System;
+using System.Web.UI;
+
+
+namespace Hippo.jQuery.Test {
+    public partial class About : Page
+    {
+        protected void Page_Load(object sender, EventArgs e)
+        {
+        }
+    }
+}

@@ -1,0 +1,10 @@
+using System;
+using System.Web.UI;
+
+
+namespace Hippo.jQuery.Test.Account {
+    public partial class ChangePassword : Page {
+        protected void Page_Load(object sender, EventArgs e) {
+        }
+    }
+}

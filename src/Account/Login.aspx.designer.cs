@@ -1,0 +1,7 @@
+namespace Hippo.jQuery.Test.Account {
+    public partial class Login {
+        protected global::System.Web.UI.WebControls.HyperLink RegisterHyperLink;
+
+        protected global::System.Web.UI.WebControls.Login LoginUser;
+    }
+}

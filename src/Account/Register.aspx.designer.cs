@@ -1,0 +1,7 @@
+namespace Hippo.jQuery.Test.Account {
+    public partial class Register {
+        protected global::System.Web.UI.WebControls.CreateUserWizard RegisterUser;
+
+        protected global::System.Web.UI.WebControls.CreateUserWizardStep RegisterUserWizardStep;
+    }
+}

@@ -1,0 +1,5 @@
+namespace Hippo.jQuery.Test {
+    public partial class Hippochart1 {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+    }
+}

@@ -1,0 +1,20 @@
+using System;
+using System.Web.UI;
+using Hippo.WebForm4;
+using System.Web.Script.Serialization;
+using System.Web.UI.WebControls;
+
+using wHippoChart = Hippo.WebForm4.wHippoChart;
+
+namespace Hippo.jQuery.Test
+{
+    public partial class WebForm1 : System.Web.UI.Page
+    {
+        protected void Page_Load(object sender, EventArgs e)
+        {
+
+        }
+
+
+    }
+}
