@@ -1,0 +1,1 @@
+<%@ Application Inherits="Hippo.jQuery.Test.Global" %>
