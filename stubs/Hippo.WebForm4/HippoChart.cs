@@ -1,4 +1,4 @@
-// Stand-in for the HippoChart component (Hippo.WebForm4), the maker's product: only the members that this site calls.
+// Stand-in for the HippoChart component (Hippo.WebForm4): only the members that this site calls.
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
