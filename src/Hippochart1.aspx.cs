@@ -4,7 +4,6 @@ using Hippo.WebForm4;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Web.Script.Serialization;
-using wHippoChart = Hippo.WebForm4.wHippoChart;
 
 namespace Hippo.jQuery.Test
 {

@@ -4,8 +4,6 @@ using Hippo.WebForm4;
 using System.Web.Script.Serialization;
 using System.Web.UI.WebControls;
 
-using wHippoChart = Hippo.WebForm4.wHippoChart;
-
 namespace Hippo.jQuery.Test
 {
     public partial class WebForm1 : System.Web.UI.Page
